@@ -41,11 +41,11 @@ public class GridUV : MonoBehaviour
 		// asset keep their UVs.
 		Mesh mesh = ((MeshFilter)GetComponent(typeof(MeshFilter))).mesh;
 		Vector3[] vertices = mesh.vertices;
-		Vector2[] uvs = new Vector2[((Array)vertices).Length];
+		Vector2[] uvs = new Vector2[vertices.Length];
 		int[] triangles = mesh.triangles;
 		// Indices come in groups of three per triangle. A vertex shared by several triangles keeps
 		// the UV written by the last triangle that uses it.
-		for (int i = 0; i < ((Array)triangles).Length; i += 3)
+		for (int i = 0; i < triangles.Length; i += 3)
 		{
 			Vector3 vertexA = vertices[triangles[i]];
 			Vector3 vertexB = vertices[triangles[i + 1]];
