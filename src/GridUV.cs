@@ -52,22 +52,22 @@ public class GridUV : MonoBehaviour
 			Vector3 vertexC = vertices[triangles[i + 2]];
 			// Exact float comparison, so a face counts as flat only when its coordinates are
 			// identical on that axis.
-			bool xCheck = !(vertexA.x == vertexB.x);
+			bool xCheck = vertexA.x != vertexB.x;
 			if (!xCheck)
 			{
-				xCheck = !(vertexA.x == vertexC.x);
+				xCheck = vertexA.x != vertexC.x;
 			}
 			bool xVaries = xCheck;
-			bool yCheck = !(vertexA.y == vertexB.y);
+			bool yCheck = vertexA.y != vertexB.y;
 			if (!yCheck)
 			{
-				yCheck = !(vertexA.y == vertexC.y);
+				yCheck = vertexA.y != vertexC.y;
 			}
 			bool yVaries = yCheck;
-			bool zCheck = !(vertexA.z == vertexB.z);
+			bool zCheck = vertexA.z != vertexB.z;
 			if (!zCheck)
 			{
-				zCheck = !(vertexA.z == vertexC.z);
+				zCheck = vertexA.z != vertexC.z;
 			}
 			bool zVaries = zCheck;
 			// Order matters: a triangle with constant x projects onto the zy plane, then constant
